@@ -1,0 +1,86 @@
+using System;
+using System.Management;
+
+namespace MelteRel.Core
+{
+	public static class ComputerInfo
+	{
+		//获取CPU序列号
+		public static string GetCPUSerialNumber()
+		{
+			// Returns the ProcessorId of the first non-null processor object, or an empty string
+			// when there is none or the value is null.
+			using (ManagementObjectSearcher mobj = new ManagementObjectSearcher("SELECT ProcessorId From Win32_Processor"))
+			{
+				using (ManagementObjectCollection col = mobj.Get())
+				{
+					if ((col != null) && col.Count > 0)
+					{
+						foreach (ManagementObject mo in col)
+						{
+							if (mo == null)
+								continue;
+
+							object objectTemp = mo.GetPropertyValue("ProcessorId");
+							return objectTemp == null ? string.Empty : objectTemp.ToString();
+						}
+					}
+				}
+			}
+
+			return string.Empty;
+		}
+
+		// 获取MAC地址
+		public static string GetMACAddress()
+		{
+			// Only adapters with IP enabled are queried, so disabled or unbound adapters never
+			// supply the address.
+			using (ManagementObjectSearcher mobj = new ManagementObjectSearcher("SELECT MACAddress From Win32_NetworkAdapterConfiguration WHERE IPEnabled = 'TRUE'"))
+			{
+				using (ManagementObjectCollection col = mobj.Get())
+				{
+					if ((col != null) && (col.Count > 0))
+					{
+						// The first adapter with a non-empty MACAddress wins. Null objects and
+						// null or empty values are skipped rather than ending the search.
+						foreach (ManagementObject mo in mobj.Get())
+						{
+							if (mo == null)
+								continue;
+							
+							object objectTemp = mo ["MACAddress"];
+							mo.Dispose();
+							if (objectTemp == null)
+								continue;
+
+							string address = objectTemp.ToString();
+							if (string.IsNullOrEmpty(address))
+								continue;
+
+							return address;
+						}
+					}
+				}
+			}
+
+			return string.Empty;
+		}
+
+		// 获取硬盘序列号
+		public static string GetHardDiscSerialNumber()
+		{
+			// Only the first disk drive the query returns is read, and its PNPDeviceID is trimmed
+			// before it is returned.
+			ManagementObjectSearcher searcher = new ManagementObjectSearcher();
+			searcher.Query = new SelectQuery("Win32_DiskDrive", "", new string[] { "PNPDeviceID" });
+
+			ManagementObjectCollection moc = searcher.Get();
+			ManagementObjectCollection.ManagementObjectEnumerator moce = moc.GetEnumerator();
+			moce.MoveNext();
+			ManagementBaseObject mbo = moce.Current;
+			String strID = mbo.Properties["PNPDeviceID"].Value.ToString().Trim();
+			return strID;
+		}
+	}
+}

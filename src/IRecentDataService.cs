@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace MelteRel.Core
+{
+    public interface IRecentDataService
+    {
+        /// <summary>
+        /// Length presumably caps how many entries each recent queue keeps.
+        /// </summary>
+        int Length { get; set; }
+        /// <summary>
+        /// Queues keep insertion order, oldest entries first.
+        /// </summary>
+        Queue<string> RecentVisitPath { get; }
+        Queue<string> RecentSearch { get; }
+
+        void AddVisitPath(string path);
+        void AddSearch(string path);
+        void LoadData();
+        void SaveData();
+    }
+}

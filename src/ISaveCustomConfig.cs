@@ -1,0 +1,10 @@
+namespace MelteRel.Core
+{
+    public interface ISaveCustomConfig
+    {
+        /// <summary>
+        /// Called to let the implementer write its own settings.
+        /// </summary>
+        void SaveCustomConfig();
+    }
+}
