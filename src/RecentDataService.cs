@@ -11,7 +11,7 @@ namespace MelteRel.Core
 	public class RecentDataService : IRecentDataService
 	{
 		public const string RecentDataFile = "Recent.xml";
-		private static string RecentDataPath;
+		internal static string RecentDataPath;
 
 		/// <summary>
 		/// The file lives in the all-users application data folder, under the product name.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Windows.Forms;
 
 namespace MelteRel.Core
@@ -27,6 +28,16 @@ namespace MelteRel.Core
 
 			IPropertyContainerService propertyService = new PropertyContainerSerevice();
 			this.AddService(typeof(IPropertyContainerService), propertyService);
+
+			// Services mapped in the app's config are created on their first GetService.
+			ServiceSection section = ConfigurationManager.GetSection("services") as ServiceSection;
+			if (section != null)
+			{
+				foreach (ServiceElement element in section.Services)
+				{
+					this.AddCacheType(Type.GetType(element.Type, true), Type.GetType(element.EntityType, true));
+				}
+			}
 		}
 
 		public static ServiceManager Services
@@ -68,8 +79,7 @@ namespace MelteRel.Core
 
 		public T GetService<T>(Type type)
 		{
-			// The service is looked up by T itself.
-			return (T)this.GetService(typeof(T));
+			return (T)this.GetService(type);
 		}
 
 		public T GetService<T>()
