@@ -44,7 +44,7 @@ namespace MelteRel.Core
 					{
 						// The first adapter with a non-empty MACAddress wins. Null objects and
 						// null or empty values are skipped rather than ending the search.
-						foreach (ManagementObject mo in mobj.Get())
+						foreach (ManagementObject mo in col)
 						{
 							if (mo == null)
 								continue;
@@ -72,15 +72,21 @@ namespace MelteRel.Core
 		{
 			// Only the first disk drive the query returns is read, and its PNPDeviceID is trimmed
 			// before it is returned.
-			ManagementObjectSearcher searcher = new ManagementObjectSearcher();
-			searcher.Query = new SelectQuery("Win32_DiskDrive", "", new string[] { "PNPDeviceID" });
+			using (ManagementObjectSearcher searcher = new ManagementObjectSearcher())
+			{
+				searcher.Query = new SelectQuery("Win32_DiskDrive", "", new string[] { "PNPDeviceID" });
 
-			ManagementObjectCollection moc = searcher.Get();
-			ManagementObjectCollection.ManagementObjectEnumerator moce = moc.GetEnumerator();
-			moce.MoveNext();
-			ManagementBaseObject mbo = moce.Current;
-			String strID = mbo.Properties["PNPDeviceID"].Value.ToString().Trim();
-			return strID;
+				using (ManagementObjectCollection moc = searcher.Get())
+				{
+					using (ManagementObjectCollection.ManagementObjectEnumerator moce = moc.GetEnumerator())
+					{
+						moce.MoveNext();
+						ManagementBaseObject mbo = moce.Current;
+						String strID = mbo.Properties["PNPDeviceID"].Value.ToString().Trim();
+						return strID;
+					}
+				}
+			}
 		}
 	}
 }

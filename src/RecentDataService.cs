@@ -100,30 +100,37 @@ namespace MelteRel.Core
 
 		public void AddVisitPath(string path)
 		{
-			// A repeated path is ignored and keeps its original position rather than moving to the
-			// end.
-			if (mRecentVisitPath.Contains(path))
-				return;
+			// Locked, since LoadData's background load adds to the same queue.
+			lock (mRecentVisitPath)
+			{
+				// A repeated path is ignored and keeps its original position rather than moving to
+				// the end.
+				if (mRecentVisitPath.Contains(path))
+					return;
 
-			// Dequeues only when Count exceeds mLength, so the queue holds up to mLength + 1
-			// items. With the default of 9, that is 10.
-			if (mRecentVisitPath.Count > mLength)
-				mRecentVisitPath.Dequeue();
-			
-			mRecentVisitPath.Enqueue(path);
+				// Dequeues only when Count exceeds mLength, so the queue holds up to mLength + 1
+				// items. With the default of 9, that is 10.
+				if (mRecentVisitPath.Count > mLength)
+					mRecentVisitPath.Dequeue();
+
+				mRecentVisitPath.Enqueue(path);
+			}
 		}
 
 		public void AddSearch(string content)
 		{
-			if (mRecentSearch.Contains(content))
-				return;
+			lock (mRecentSearch)
+			{
+				if (mRecentSearch.Contains(content))
+					return;
 
-			// Same rule as the visit paths: duplicates are ignored and at most mLength + 1 entries
-			// are kept.
-			if (mRecentSearch.Count > mLength)
-				mRecentSearch.Dequeue();
+				// Same rule as the visit paths: duplicates are ignored and at most mLength + 1
+				// entries are kept.
+				if (mRecentSearch.Count > mLength)
+					mRecentSearch.Dequeue();
 
-			mRecentSearch.Enqueue(content);
+				mRecentSearch.Enqueue(content);
+			}
 		}
 
 		public void LoadData()
@@ -154,11 +161,14 @@ namespace MelteRel.Core
 
 				XmlElement pathEle = xmldoc.CreateElement("RecentPath");
 				XmlElement pathChildEle = null;
-				foreach (string path in this.mRecentVisitPath)
+				lock (mRecentVisitPath)
 				{
-					pathChildEle = xmldoc.CreateElement("Path");
-					pathChildEle.InnerText = path;
-					pathEle.AppendChild(pathChildEle);
+					foreach (string path in this.mRecentVisitPath)
+					{
+						pathChildEle = xmldoc.CreateElement("Path");
+						pathChildEle.InnerText = path;
+						pathEle.AppendChild(pathChildEle);
+					}
 				}
 				root.AppendChild(pathEle);
 
@@ -166,11 +176,14 @@ namespace MelteRel.Core
 				//Search
 				XmlElement searchEle = xmldoc.CreateElement("RecentSearch");
 				XmlElement searchChildEle = null;
-				foreach (string search in this.mRecentSearch)
+				lock (mRecentSearch)
 				{
-					searchChildEle = xmldoc.CreateElement("Search");
-					searchChildEle.InnerText = search;
-					searchEle.AppendChild(searchChildEle);
+					foreach (string search in this.mRecentSearch)
+					{
+						searchChildEle = xmldoc.CreateElement("Search");
+						searchChildEle.InnerText = search;
+						searchEle.AppendChild(searchChildEle);
+					}
 				}
 				root.AppendChild(searchEle);
 

@@ -29,7 +29,7 @@ namespace System.Management
 		{
 		}
 
-		public class ManagementObjectEnumerator
+		public class ManagementObjectEnumerator : IDisposable
 		{
 			private List<ManagementObject> mObjects;
 			private int mIndex = -1;
@@ -51,6 +51,10 @@ namespace System.Management
 				{
 					return mObjects[mIndex];
 				}
+			}
+
+			public void Dispose()
+			{
 			}
 		}
 	}
