@@ -90,8 +90,7 @@ namespace MelteRel.Core
 			if (index < 0 || index > mChars.Count)
 				throw new ArgumentException("Out of range");
 
-			string content = mChars[index].ToString();
-			return content;
+			return mChars[index].ToString();
 		}
 
 		public bool GetBit(int index)
@@ -99,8 +98,7 @@ namespace MelteRel.Core
 			if (index < 0 || index > mChars.Count)
 				throw new ArgumentException("Out of range");
 
-			bool result = mBytes[index];
-			return result;
+			return mBytes[index];
 		}
 
 		//length<=mChars.Length

@@ -82,8 +82,7 @@ namespace MelteRel.Core
 					{
 						moce.MoveNext();
 						ManagementBaseObject mbo = moce.Current;
-						String strID = mbo.Properties["PNPDeviceID"].Value.ToString().Trim();
-						return strID;
+						return mbo.Properties["PNPDeviceID"].Value.ToString().Trim();
 					}
 				}
 			}

@@ -158,8 +158,7 @@ namespace MelteRel.Core
 		public static string FormatDate(DateTime dtDate)
 		{
 			// Uses the current culture's short date and time patterns.
-			string strDate = dtDate.ToShortDateString() + " " + dtDate.ToShortTimeString();
-			return strDate;
+			return dtDate.ToShortDateString() + " " + dtDate.ToShortTimeString();
 		}
 	}
 }

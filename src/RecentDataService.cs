@@ -18,7 +18,6 @@ namespace MelteRel.Core
 		/// </summary>
 		static RecentDataService()
 		{
-			RecentDataPath = string.Empty;
 			string appData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
 			RecentDataPath = Path.Combine(appData, Application.ProductName);
 		}
@@ -152,8 +151,7 @@ namespace MelteRel.Core
 
 				XmlDocument xmldoc = new XmlDocument();
 
-				XmlDeclaration xmldecl;
-				xmldecl = xmldoc.CreateXmlDeclaration("1.0", null, null);
+				XmlDeclaration xmldecl = xmldoc.CreateXmlDeclaration("1.0", null, null);
 				xmldoc.AppendChild(xmldecl);
 
 				XmlElement root = xmldoc.CreateElement("RecentDatas");

@@ -84,7 +84,7 @@ namespace MelteRel.Core
 
 		public T GetService<T>()
 		{
-			return (T)this.GetService<T>(typeof(T));
+			return this.GetService<T>(typeof(T));
 		}
 
 		public object GetService(Type serviceType)
