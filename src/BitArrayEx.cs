@@ -9,7 +9,7 @@ namespace MelteRel.Core
 	/// </summary>
 	public class BitArrayEx
 	{
-		List<bool> mBytes = new List<bool>();
+		List<bool> mBits = new List<bool>();
 		List<char> mChars = new List<char>();
 
 		public BitArrayEx()
@@ -36,9 +36,9 @@ namespace MelteRel.Core
 				// Any char other than '0' or '1' throws. Chars already added to mChars are not
 				// rolled back.
 				if (c == '0')
-					mBytes.Add(false);
+					mBits.Add(false);
 				else if (c == '1')
-					mBytes.Add(true);
+					mBits.Add(true);
 				else
 					throw new ArgumentException("Bit must be 0 or 1.");
 			}
@@ -98,7 +98,7 @@ namespace MelteRel.Core
 			if (index < 0 || index > mChars.Count)
 				throw new ArgumentException("Out of range");
 
-			return mBytes[index];
+			return mBits[index];
 		}
 
 		//length<=mChars.Length
@@ -111,7 +111,7 @@ namespace MelteRel.Core
 
 			for (int i = 0; i < length; i++)
 			{
-				list.Add(mBytes[i + start]);
+				list.Add(mBits[i + start]);
 			}
 
 			return list.ToArray();

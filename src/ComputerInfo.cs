@@ -10,9 +10,9 @@ namespace MelteRel.Core
 		{
 			// Returns the ProcessorId of the first non-null processor object, or an empty string
 			// when there is none or the value is null.
-			using (ManagementObjectSearcher mobj = new ManagementObjectSearcher("SELECT ProcessorId From Win32_Processor"))
+			using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT ProcessorId From Win32_Processor"))
 			{
-				using (ManagementObjectCollection col = mobj.Get())
+				using (ManagementObjectCollection col = searcher.Get())
 				{
 					if ((col != null) && col.Count > 0)
 					{
@@ -21,8 +21,8 @@ namespace MelteRel.Core
 							if (mo == null)
 								continue;
 
-							object objectTemp = mo.GetPropertyValue("ProcessorId");
-							return objectTemp == null ? string.Empty : objectTemp.ToString();
+							object value = mo.GetPropertyValue("ProcessorId");
+							return value == null ? string.Empty : value.ToString();
 						}
 					}
 				}
@@ -36,9 +36,9 @@ namespace MelteRel.Core
 		{
 			// Only adapters with IP enabled are queried, so disabled or unbound adapters never
 			// supply the address.
-			using (ManagementObjectSearcher mobj = new ManagementObjectSearcher("SELECT MACAddress From Win32_NetworkAdapterConfiguration WHERE IPEnabled = 'TRUE'"))
+			using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT MACAddress From Win32_NetworkAdapterConfiguration WHERE IPEnabled = 'TRUE'"))
 			{
-				using (ManagementObjectCollection col = mobj.Get())
+				using (ManagementObjectCollection col = searcher.Get())
 				{
 					if ((col != null) && (col.Count > 0))
 					{
@@ -49,12 +49,12 @@ namespace MelteRel.Core
 							if (mo == null)
 								continue;
 							
-							object objectTemp = mo ["MACAddress"];
+							object value = mo["MACAddress"];
 							mo.Dispose();
-							if (objectTemp == null)
+							if (value == null)
 								continue;
 
-							string address = objectTemp.ToString();
+							string address = value.ToString();
 							if (string.IsNullOrEmpty(address))
 								continue;
 

@@ -15,7 +15,7 @@ namespace MelteRel.Core
         Queue<string> RecentSearch { get; }
 
         void AddVisitPath(string path);
-        void AddSearch(string path);
+        void AddSearch(string content);
         void LoadData();
         void SaveData();
     }
