@@ -5,7 +5,7 @@ namespace MelteRel.Core
     public interface IRecentDataService
     {
         /// <summary>
-        /// Length presumably caps how many entries each recent queue keeps.
+        /// Caps how many entries each recent queue keeps; RecentDataService keeps up to Length + 1.
         /// </summary>
         int Length { get; set; }
         /// <summary>
